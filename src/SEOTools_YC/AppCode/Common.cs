@@ -435,8 +435,8 @@ namespace SEOTools_YC.AppCode
             string strRes = strSub;
             int len = 0, f = 0, b = 0;
             // f counts the chars that fall before start and b counts the chars inside the window;
-            // the result is Substring(f, b), or one char more when the running total reaches the
-            // whole string's Len.
+            // the result is Substring(f, b), or one char more when the window takes in the last
+            // char, where the running total reaches the whole string's Len.
             foreach (char c in strSub)
             {
                 // Chars 0 and 255 count as 2 here, while Len counts them as 1.
@@ -445,7 +445,7 @@ namespace SEOTools_YC.AppCode
                 {
                     f++;
                 }
-                else if (len == Len(strSub))
+                else if (len == Len(strSub) && len <= length + start)
                 {
                     strRes = strRes.Substring(f, b + 1);
                     break;
