@@ -44,10 +44,11 @@ namespace SEOTools_YC
 
         private bool IsNumber(string str)
         {
-            // Digits only: no sign, spaces or decimal point. "0" passes, and leading zeros pass
-            // too, so "007" saves 7.
+            // Digits only: no sign, spaces or decimal point, and no more than an int holds. "0"
+            // passes, and leading zeros pass too, so "007" saves 7.
             Regex regex = new Regex(@"^[0-9]\d*$");
-            return regex.IsMatch(str);
+            int value;
+            return regex.IsMatch(str) && int.TryParse(str, out value);
         }
 
         /// <summary>

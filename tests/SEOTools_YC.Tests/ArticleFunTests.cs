@@ -36,6 +36,8 @@ namespace SEOTools_YC.Tests
 
             segments = ArticleFun.GetArticleP(chinese.Substring(0, 39), out a, out t, out c);
             Assert.Equal(new[] { chinese.Substring(0, 38), chinese.Substring(38, 1) }, segments);
+            segments = ArticleFun.GetArticleP("  " + chinese.Substring(0, 39), out a, out t, out c);
+            Assert.Equal(new[] { chinese.Substring(0, 38), chinese.Substring(38, 1) }, segments);
 
             int pCount = SoftInfo.PCount;
             SoftInfo.PCount = 6;

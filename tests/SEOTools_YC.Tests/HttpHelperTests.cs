@@ -17,6 +17,8 @@ namespace SEOTools_YC.Tests
             using (TestServer server = new TestServer(line => Encoding.UTF8.GetBytes("<p>页面 " + line + "</p>")))
             {
                 Assert.Equal("<p>页面 GET /a?b=1 HTTP/1.1</p>", HttpHelper.GetUTF8WebPageContent(server.Url + "a?b=1"));
+                Assert.NotNull(HttpHelper.GetWebPageContent(server.Url, null, "", Encoding.UTF8, "", "www.baidu.com"));
+                Assert.Contains("Host: www.baidu.com", server.LastHead);
                 server.Status = 500;
                 Assert.Null(HttpHelper.GetUTF8WebPageContent(server.Url));
             }
@@ -31,6 +33,8 @@ namespace SEOTools_YC.Tests
                 Assert.StartsWith("POST /post ", server.LastHead);
                 Assert.Contains("Content-Type: application/x-www-form-urlencoded", server.LastHead);
                 Assert.Equal(Encoding.UTF8.GetBytes("name=中文&x=1"), server.LastBody);
+                Assert.Equal("已收到", HttpHelper.PostData(server.Url, "x=1", null, "", Encoding.UTF8, "", "www.baidu.com"));
+                Assert.Contains("Host: www.baidu.com", server.LastHead);
             }
         }
 
@@ -72,6 +76,8 @@ namespace SEOTools_YC.Tests
             using (TestServer server = new TestServer(line => png.ToArray()))
             {
                 using (Bitmap bitmap = HttpHelper.GetBitMap(server.Url + "code.png"))
+                    Assert.Equal(new Size(3, 2), bitmap.Size);
+                using (Bitmap bitmap = HttpHelper.GetBitMap(server.Url + "code.png", null, "", "www.baidu.com"))
                     Assert.Equal(new Size(3, 2), bitmap.Size);
                 server.Status = 204;
                 Assert.Null(HttpHelper.GetBitMap(server.Url + "code.png"));

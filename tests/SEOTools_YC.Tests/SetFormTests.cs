@@ -45,15 +45,15 @@ namespace SEOTools_YC.Tests
         public void ANonNumberInAnyFieldShowsItsMessageAndStoresNothing()
         {
             string[] messages = { "请输入分段文本字数！", "请输入飘红计数字数！", "请输入最后一段设定字数！" };
-            string[] bad = { "1a", "-3", "" };
-            for (int i = 0; i < Fields.Length; i++)
+            string[] bad = { "1a", "-3", "", "99999999999" };
+            for (int i = 0; i < bad.Length; i++)
             {
                 using (SetForm form = new SetForm())
                 {
                     form.Show();
                     string[] values = { "30", "12", "7" };
-                    values[i] = bad[i];
-                    Assert.Equal(messages[i], Save(form, values));
+                    values[(i + 2) % 3] = bad[i];
+                    Assert.Equal(messages[(i + 2) % 3], Save(form, values));
                     Assert.Equal(new[] { 38, 10, 20 }, new[] { SoftInfo.PCount, SoftInfo.RedCount, SoftInfo.LastCount });
                     Assert.False(form.IsDisposed);
                 }

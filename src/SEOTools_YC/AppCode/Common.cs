@@ -71,7 +71,7 @@ namespace SEOTools_YC.AppCode
                 }
                 if (!string.IsNullOrEmpty(host))
                 {
-                    request.Headers.Add("Host", host);
+                    request.Host = host;
                 }
                 if (cookie != null)
                 {
@@ -80,7 +80,7 @@ namespace SEOTools_YC.AppCode
                 request.Accept = "text/html,application/xhtml+xml,application/xml;q=0.9,*/*;q=0.8";
                 request.UserAgent = "Mozilla/5.0 (Windows; U; Windows NT 6.1; zh-CN; rv:1.9.2.26) Gecko/20120128 Firefox/3.6.26";
                 request.KeepAlive = true;
-                request.ContentType = "application/xml; charset=utf-8";
+                request.ContentType = request.ContentType ?? "application/xml; charset=utf-8";
 
                 HttpWebResponse response = request.GetResponse() as HttpWebResponse;
 
@@ -148,7 +148,7 @@ namespace SEOTools_YC.AppCode
                 }
                 if (!string.IsNullOrEmpty(host))
                 {
-                    request.Headers.Add("Host", host);
+                    request.Host = host;
                 }
                 request.Accept = "image/png,image/*;q=0.8,*/*;q=0.5";
                 request.ContentType = "image/png";
@@ -156,11 +156,16 @@ namespace SEOTools_YC.AppCode
                 HttpWebResponse response = request.GetResponse() as HttpWebResponse;
                 // A non-200 response that does not throw, such as a 204, still yields null.
                 if (response.StatusCode != HttpStatusCode.OK)
+                {
+                    response.Close();
                     return null;
+                }
                 Stream postData = response.GetResponseStream();
-                // The bitmap is built while the response stream is still open, before it is
-                // closed.
-                Bitmap bmp = new Bitmap(postData);
+                // The bitmap is built from a copy of the body that stays open for its lifetime, as
+                // GDI+ reads its source stream again later.
+                MemoryStream ms = new MemoryStream();
+                postData.CopyTo(ms);
+                Bitmap bmp = new Bitmap(ms);
                 postData.Close();
                 response.Close();
                 return bmp;
@@ -201,7 +206,7 @@ namespace SEOTools_YC.AppCode
                 }
                 if (!string.IsNullOrEmpty(host))
                 {
-                    request.Headers.Add("Host", host);
+                    request.Host = host;
                 }
                 // ContentLength must be the encoded byte count, not the string length; e.g. two
                 // Chinese characters are 6 bytes in UTF-8 and 4 in GB2312.
@@ -387,9 +392,9 @@ namespace SEOTools_YC.AppCode
             }
             ContentLength = ArticleLength - TitleLength;
 
-            // Segments are cut from the whole article, title included, so the first segment starts
-            // with the title.
-            GetP(article);
+            // Segments are cut from the whole article trimmed as Len counts it, title included, so
+            // the first segment starts with the title.
+            GetP(article.Trim());
 
             return strList;
         }
