@@ -29,9 +29,9 @@ namespace SEOTools_YC.AppCode
             // GetResponse throws a WebException for 4xx and 5xx responses, so those codes are
             // never returned; the exception reaches the caller.
             HttpWebResponse response = (HttpWebResponse)webReq.GetResponse();
-            int stutesCode = (int)response.StatusCode;
+            int statusCode = (int)response.StatusCode;
             response.Close();
-            return stutesCode;
+            return statusCode;
         }
         /// <summary>
         /// 获取一个页面的内容并返回一个字符串
@@ -304,16 +304,16 @@ namespace SEOTools_YC.AppCode
         /// <summary>
         /// GB2312方式POST提交
         /// </summary>
-        public static string PostDataWitGB2312Encode(string url, string data, CookieContainer cookie, string contentType)
+        public static string PostDataWithGB2312Encode(string url, string data, CookieContainer cookie, string contentType)
         {
             return PostData(url, data, cookie, contentType, Encoding.GetEncoding("gb2312"), "", "");
         }
         /// <summary>
         /// GB2312方式POST提交
         /// </summary>
-        public static string PostDataWitGB2312Encode(string url, string data)
+        public static string PostDataWithGB2312Encode(string url, string data)
         {
-            return PostDataWitGB2312Encode(url, data, null, "application/x-www-form-urlencoded");
+            return PostDataWithGB2312Encode(url, data, null, "application/x-www-form-urlencoded");
         }
         /// <summary>
         /// Url编码
