@@ -15,9 +15,9 @@ namespace SEOTools_YC.AppCode
         /// <param name="SearchCount">搜索统计</param>
         public static int CheckRed(string str, out int YCCount, out string YCType, out int SearchCount)
         {
-            int redSpaceCount = 0;
-            int yrdSumCount = 0;
-            int yrdItemCount = 0;
+            int redResultCount = 0;
+            int ycMaxCount = 0;
+            int ycMinCount = 0;
             YCType = "max";
             YCCount = 0;
             SearchCount = 0;
@@ -41,41 +41,41 @@ namespace SEOTools_YC.AppCode
                     // highlights it holds.
                     if (searchResultMatchCollection[i].Length >= SoftInfo.RedCount)
                     {
-                        redSpaceCount++;
+                        redResultCount++;
                         break;
                     }
                 }
 
                 // Only the first highlight of YCDefaultCount or more decides: with 15 and 8, a
-                // block whose highlights run 9 then 20 adds to yrdItemCount only.
+                // block whose highlights run 9 then 20 adds to ycMinCount only.
                 for (int i = 0; i < searchResultMatchCollection.Count; i++)
                 {
                     if (searchResultMatchCollection[i].Length >= SoftInfo.YCRedCount)
                     {
-                        yrdSumCount++;
+                        ycMaxCount++;
                         break;
                     }
                     else if (searchResultMatchCollection[i].Length >= SoftInfo.YCDefaultCount)
                     {
-                        yrdItemCount++;
+                        ycMinCount++;
                         break;
                     }
                 }
             }
             // Any block with a YCRedCount-long highlight makes the type "max" and drops the
             // shorter tally.
-            if (yrdSumCount > 0)
+            if (ycMaxCount > 0)
             {
-                YCCount = yrdSumCount;
+                YCCount = ycMaxCount;
                 YCType = "max";
             }
             else
             {
-                YCCount = yrdItemCount;
+                YCCount = ycMinCount;
                 YCType = "min";
             }
 
-            return redSpaceCount;
+            return redResultCount;
         }
     }
 }
