@@ -445,7 +445,7 @@ namespace SEOTools_YC.AppCode
             foreach (char c in strSub)
             {
                 // Chars 0 and 255 count as 2 here, while Len counts them as 1.
-                len += (char)c > 0 && (char)c < 255 ? 1 : 2;
+                len += c > 0 && c < 255 ? 1 : 2;
                 if (len <= start)
                 {
                     f++;
@@ -511,8 +511,7 @@ namespace SEOTools_YC.AppCode
             int i;
             // Leading and trailing whitespace are trimmed before counting, so "ab中 " has Len 4: a
             // and b count 1 each, 中 counts 2.
-            char[] cArray = new char[strSource.Trim().Length];
-            cArray = strSource.Trim().ToCharArray();
+            char[] cArray = strSource.Trim().ToCharArray();
             i = 0;
             foreach (char c in cArray)
             {
