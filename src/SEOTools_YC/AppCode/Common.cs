@@ -84,18 +84,18 @@ namespace SEOTools_YC.AppCode
 
                 HttpWebResponse response = request.GetResponse() as HttpWebResponse;
 
-                Stream postData = response.GetResponseStream();
+                Stream responseStream = response.GetResponseStream();
 
                 // The body is decoded with the caller's encoding regardless of the charset the
                 // server declares.
-                StreamReader sRead = new StreamReader(postData, encoding);
-                string postContent = sRead.ReadToEnd();
+                StreamReader sRead = new StreamReader(responseStream, encoding);
+                string pageContent = sRead.ReadToEnd();
                 sRead.Close();
 
-                postData.Close();
+                responseStream.Close();
                 response.Close();
 
-                return postContent;
+                return pageContent;
             }
             catch
             {
@@ -160,13 +160,13 @@ namespace SEOTools_YC.AppCode
                     response.Close();
                     return null;
                 }
-                Stream postData = response.GetResponseStream();
+                Stream responseStream = response.GetResponseStream();
                 // The bitmap is built from a copy of the body that stays open for its lifetime, as
                 // GDI+ reads its source stream again later.
                 MemoryStream ms = new MemoryStream();
-                postData.CopyTo(ms);
+                responseStream.CopyTo(ms);
                 Bitmap bmp = new Bitmap(ms);
-                postData.Close();
+                responseStream.Close();
                 response.Close();
                 return bmp;
             }
