@@ -52,8 +52,8 @@ namespace SEOTools_YC.Tests
                 {
                     form.Show();
                     string[] values = { "30", "12", "7" };
-                    values[(i + 2) % 3] = bad[i];
-                    Assert.Equal(messages[(i + 2) % 3], Save(form, values));
+                    values[i % 3] = bad[i];
+                    Assert.Equal(messages[i % 3], Save(form, values));
                     Assert.Equal(new[] { 38, 10, 20 }, new[] { SoftInfo.PCount, SoftInfo.RedCount, SoftInfo.LastCount });
                     Assert.False(form.IsDisposed);
                 }
